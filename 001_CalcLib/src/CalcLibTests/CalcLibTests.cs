@@ -138,6 +138,12 @@ namespace CalcLibTests
             // Only even indices reject negative radicands; odd ones return a negated root.
             Assert.Throws<ArgumentException>(() => { return calc.root(2, -2d); });
         }
+        [Fact]
+        public void root_odd_negative_num_test()
+        {
+            float tests = calc.root(3, -8d);
+            Assert.Equal(-2f, tests, 5);
+        }
 
 
         /* ---------------- FACTORIAL TESTS -------------- */
@@ -174,6 +180,28 @@ namespace CalcLibTests
         public void ln_invalid_input_test(float input)
         {
             Assert.Throws<ArgumentException>(() => { return calc.ln(input); });
+        }
+
+        /* ---------------- FORMAT TESTS -------------- */
+        [Fact]
+        public void format_max_dec_digits_test()
+        {
+            calc.setMaxDecDigits(2);
+            Assert.Equal(0.67f, calc.format(2d / 3), 5);
+        }
+        [Fact]
+        public void format_epsilon_test()
+        {
+            calc.setEpsilon(0.01f);
+            Assert.Equal(3f, calc.format(2.995d), 5);
+        }
+        [Fact]
+        public void format_settings_out_of_range_test()
+        {
+            Assert.Throws<ArgumentException>(() => { calc.setMaxDecDigits(-1); });
+            Assert.Throws<ArgumentException>(() => { calc.setMaxDecDigits(7); });
+            Assert.Throws<ArgumentException>(() => { calc.setEpsilon(-0.1f); });
+            Assert.Throws<ArgumentException>(() => { calc.setEpsilon(0.6f); });
         }
     }
 }
