@@ -22,7 +22,7 @@ class Profiling
 
         while(inp != null && !inp.Equals(""))
         {
-            string[] tokens = Regex.Split(inp, @"\s+");
+            string[] tokens = Regex.Split(inp.Trim(), @"\s+");
 
             foreach(string token in tokens)
             {
@@ -40,8 +40,14 @@ class Profiling
             inp = Console.ReadLine();
         }
 
-        // With no numbers the division by N throws; with one number the division by N - 1 throws.
+        // Fewer than two numbers have no sample deviation: the division by N or by N - 1 would throw.
         N = data.Count;
+
+        if (N < 2)
+        {
+            Console.Error.WriteLine("Error: At least two numbers are needed");
+            return 1;
+        }
 
         foreach (float el in data)
         {
@@ -50,16 +56,13 @@ class Profiling
 
         ans = calc.div(ans, N);
 
-        // Uses sum of squares minus N times mean squared, over N - 1. For 1 2 3: mean 2,
-        // correction 12, sum of squares 14, (14 - 12) / 2 = 1, root 1.
-        float correction = calc.mult(N, calc.pow(ans, 2));
-
+        // Uses the sum of squared deviations from the mean, over N - 1, so that an offset shared by
+        // the values cancels before squaring. For 1 2 3: mean 2, squares 1 0 1, 2 / 2 = 1, root 1.
         foreach (float el in data)
         {
-            sum = calc.add(sum, calc.pow(el, 2));
+            sum = calc.add(sum, calc.pow(calc.sub(el, ans), 2));
         }
 
-        sum = calc.sub(sum, correction);
         sum = calc.div(sum, calc.sub(N, 1));
         sum = calc.root(2, sum);
 

@@ -46,7 +46,13 @@ namespace CalcLib
         public dynamic root(int n, double x)
         {
             //calculate (x)^(1/n)
-            dynamic tmp = div(1, n);
+            // The exponent is not rounded, as 0.33333 would make the cube root of 1000000 about
+            // 99.9954.
+            if (n == 0)
+            {
+                throw new DivideByZeroException("Cannot divide by zero.");
+            }
+            dynamic tmp = 1d / n;
             if (n % 2 == 0 && x < 0)
             {
                 throw new ArgumentException("Cannot take even root of negative number.");
@@ -70,8 +76,8 @@ namespace CalcLib
                 return 1;
             }
             // Each step goes through mult and format and back to int; 13! already exceeds the int
-            // range.
-            return (int)mult(n, factorial(n - 1));
+            // range, so the checked cast throws an OverflowException.
+            return checked((int)mult(n, factorial(n - 1)));
         }
         public dynamic ln(object x)
         {

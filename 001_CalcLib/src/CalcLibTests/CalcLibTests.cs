@@ -126,6 +126,7 @@ namespace CalcLibTests
         [InlineData(1, 2f, 2f)]
         [InlineData(10, 1f, 1f)]
         [InlineData(2, 0f, 0f)]
+        [InlineData(3, 1000000f, 100f)]
         public void root_float_tests(int index, float radicand, float correct_value)
         {
             // The radicand float widens to the double parameter of root.
@@ -162,6 +163,12 @@ namespace CalcLibTests
         public void factorial_negative_num_test()
         {
             Assert.Throws<ArgumentException>(() => { return calc.factorial(-1); });
+        }
+        [Fact]
+        public void factorial_overflow_test()
+        {
+            // 13! exceeds the int range.
+            Assert.Throws<OverflowException>(() => { return calc.factorial(13); });
         }
 
         /* ---------------- LN TESTS -------------- */

@@ -44,9 +44,13 @@ namespace CalcLib
         }
         public dynamic root(int n, double x)
         {
-            // The exponent 1/n is itself rounded by div, so for n = 3 at 5 digits it is 0.33333
-            // and the root is approximate.
-            dynamic n_inv = div(1, n);
+            // The exponent 1/n is not rounded, as 0.33333 would make the cube root of 1000000
+            // about 99.9954.
+            if (n == 0)
+            {
+                throw new DivideByZeroException("Cannot divide by zero.");
+            }
+            dynamic n_inv = 1d / n;
 
             if (n % 2 == 0 && x < 0)
             {
@@ -72,8 +76,9 @@ namespace CalcLib
                 return 1;
             }
 
-            // mult returns a float, so the product is rounded and cast back to int at each step.
-            return (int)mult(n, factorial(n - 1));
+            // mult returns a float, so the product is rounded and cast back to int at each step;
+            // from 13! on it exceeds the int range and the checked cast throws an OverflowException.
+            return checked((int)mult(n, factorial(n - 1)));
         }
         public dynamic ln (dynamic x)
         {

@@ -18,12 +18,15 @@ namespace ProfilingTests
             return (int)typeof(CalcLib.Calculator).Assembly.EntryPoint.Invoke(null, null);
         }
 
-        [Fact]
-        public void std_dev_test()
+        [Theory]
+        [InlineData(" 1 2 3\n4 \n", "1.290995")]
+        // A large offset shared by the values must not cancel their deviation.
+        [InlineData("10000.1 10000.2 10000.3", "0.1001")]
+        public void std_dev_test(string input, string correct_value)
         {
             var output = new StringWriter();
-            Assert.Equal(0, run("1 2 3\n4\n", output));
-            Assert.Equal("1.290995", output.ToString().Trim());
+            Assert.Equal(0, run(input, output));
+            Assert.Equal(correct_value, output.ToString().Trim());
         }
         [Fact]
         public void invalid_number_test()
