@@ -1,5 +1,3 @@
-using System.Numerics;
-
 namespace CalcLib
 {
     /// <summary>
@@ -14,18 +12,15 @@ namespace CalcLib
         {
             // Operands are narrowed to float before the arithmetic, so double inputs lose
             // precision here.
-            var res = format(Convert.ToSingle(a) + Convert.ToSingle(b));
-            return res;
+            return format(Convert.ToSingle(a) + Convert.ToSingle(b));
         }
         public dynamic sub(object a, object b)
         {
-            var res = format(Convert.ToSingle(a) - Convert.ToSingle(b));
-            return res;
+            return format(Convert.ToSingle(a) - Convert.ToSingle(b));
         }
         public dynamic mult(object a, object b)
         {
-            var res = format(Convert.ToSingle(a) * Convert.ToSingle(b));
-            return res;
+            return format(Convert.ToSingle(a) * Convert.ToSingle(b));
         }
         public float div(object a, object b)
         {
@@ -35,13 +30,11 @@ namespace CalcLib
             {
                 throw new DivideByZeroException("Cannot divide by zero.");
             }
-            var res = format(Convert.ToSingle(a) / Convert.ToSingle(b));
-            return Convert.ToSingle(res);
+            return format(Convert.ToSingle(a) / Convert.ToSingle(b));
         }
         public dynamic pow(object x, object exp)
         {
-            var res = format(Convert.ToSingle(Math.Pow(Convert.ToDouble(x), Convert.ToDouble(exp))));
-            return res;
+            return format(Convert.ToSingle(Math.Pow(Convert.ToDouble(x), Convert.ToDouble(exp))));
         }
         public dynamic root(int n, double x)
         {
@@ -87,8 +80,7 @@ namespace CalcLib
             {
                 throw new ArgumentException("Cannot take logaritm of negative number or zero.");
             }
-            var res = format(Math.Log(Convert.ToDouble(x)));
-            return res;
+            return format(Math.Log(Convert.ToDouble(x)));
         }
         public float format(object number)
         {

@@ -34,7 +34,7 @@ namespace CalcLib
 
             float res = Convert.ToSingle(a) / Convert.ToSingle(b);
 
-            return Convert.ToSingle(format(res));
+            return format(res);
         }
         public dynamic pow(dynamic x, dynamic exp)
         {
