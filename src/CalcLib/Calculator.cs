@@ -45,7 +45,7 @@ namespace CalcLib
             {
                 throw new DivideByZeroException("Cannot divide by zero.");
             }
-            dynamic tmp = 1d / n;
+            dynamic n_inv = 1d / n;
             if (n % 2 == 0 && x < 0)
             {
                 throw new ArgumentException("Cannot take even root of negative number.");
@@ -54,9 +54,9 @@ namespace CalcLib
             // returns NaN for a negative base with a fractional exponent.
             if (x < 0 && n % 2 != 0)
             {
-                return -pow(Math.Abs(x), tmp);
+                return -pow(Math.Abs(x), n_inv);
             }
-            return pow(x, tmp);
+            return pow(x, n_inv);
         }
         public int factorial(int n)
         {
